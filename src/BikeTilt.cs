@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class BikeTilt : MonoBehaviour
+{
+	public float TiltAmount = 5f * -1;
+
+	public void Update ()
+	{
+		// Axis in -1..1 times -5 gives a roll of -5 to 5 degrees, set outright rather than added
+		// each frame.
+		float num = Input.GetAxis ("Horizontal") * TiltAmount;
+		Quaternion rotation = transform.rotation;
+		Vector3 eulerAngles = rotation.eulerAngles;
+		eulerAngles.z = num;
+		rotation.eulerAngles = eulerAngles;
+		transform.rotation = rotation;
+	}
+
+	public void Main ()
+	{
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class TextureScroll : MonoBehaviour
+{
+	public float scrollSpeed = 0.25f * -1;
+
+	public float horizontalOffset = 0f;
+
+	public void Update ()
+	{
+		// Multiplying by Alive (0 or 1) freezes the scroll on death; the offset wraps at 100.
+		float num = Time.time * scrollSpeed * (float)PlayerState.Alive;
+		horizontalOffset += Input.GetAxis ("Horizontal") * -1 / 600 * (float)PlayerState.Alive;
+		renderer.material.SetTextureOffset ("_MainTex", new Vector2 (horizontalOffset, num % 100));
+	}
+
+	public void Main ()
+	{
+	}
+}
