@@ -24,7 +24,6 @@ public static class Game
 		collider.Blackout = blackout;
 		collider.GUItext = Message = blackout.AddComponent<GUIText> ();
 		Road = road.AddComponent<MeshRenderer> ();
-		Road.enabled = true;
 		road.AddComponent<TextureScroll> ();
 		palm.AddComponent<TreeMovement> ();
 		road.AddComponent<PalmCreator> ().PalmPrefab = palm;

@@ -10,12 +10,14 @@ public class TextureScroll : MonoBehaviour
 
 	public float horizontalOffset = 0f;
 
+	public float verticalOffset = 0f;
+
 	public void Update ()
 	{
 		// Multiplying by Alive (0 or 1) freezes the scroll on death; the offset wraps at 100.
-		float num = Time.time * scrollSpeed * (float)PlayerState.Alive;
+		verticalOffset += Time.deltaTime * scrollSpeed * (float)PlayerState.Alive;
 		horizontalOffset += Input.GetAxis ("Horizontal") * -1 / 600 * (float)PlayerState.Alive;
-		renderer.material.SetTextureOffset ("_MainTex", new Vector2 (horizontalOffset, num % 100));
+		renderer.material.SetTextureOffset ("_MainTex", new Vector2 (horizontalOffset, verticalOffset % 100));
 	}
 
 	public void Main ()

@@ -122,7 +122,7 @@ public class AudioSource : Component
 {
 	public bool isPlaying;
 	public void Stop () => isPlaying = false;
-	public static void PlayClipAtPoint (AudioClip clip, Vector3 position) => Console.WriteLine ("clip plays");
+	public static void PlayClipAtPoint (AudioClip clip, Vector3 position) { }
 }
 
 public class TextMesh : Component

@@ -40,10 +40,11 @@ public class GameTests
 	public void RoadScrollsUntilTheCrash ()
 	{
 		Frame (1, false);
-		Equal (new Vector2 (-1 / 600f, Time.time * -0.25f % 100), Road.material.offset);
+		Vector2 offset = Road.material.offset;
+		Equal (new Vector2 (-1 / 600f, -0.025f), offset);
 		Kill ();
 		Frame (1, false);
-		Equal (new Vector2 (-1 / 600f, 0), Road.material.offset);
+		Equal (offset, Road.material.offset);
 	}
 
 	[Fact]
