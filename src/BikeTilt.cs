@@ -6,7 +6,7 @@ using Boo.Lang.Runtime;
 [Serializable]
 public class BikeTilt : MonoBehaviour
 {
-	public float TiltAmount = 5f * -1;
+	public float TiltAmount = -5f;
 
 	public void Update ()
 	{

@@ -6,7 +6,7 @@ using Boo.Lang.Runtime;
 [Serializable]
 public class TextureScroll : MonoBehaviour
 {
-	public float scrollSpeed = 0.25f * -1;
+	public float scrollSpeed = -0.25f;
 
 	public float horizontalOffset = 0f;
 
