@@ -22,7 +22,7 @@ public class PalmCreator : MonoBehaviour
 		// Each spawn shrinks the gap by 5 percent: 3, 2.85, 2.71 seconds, until it drops to 0.2 or
 		// below.
 		if (Timer > PalmTime) {
-			UnityEngine.Object.Instantiate (PalmPrefab, new Vector3 ((float)UnityEngine.Random.Range (-9, 9), -6f, 14f), Quaternion.identity);
+			UnityEngine.Object.Instantiate (PalmPrefab, new Vector3 (UnityEngine.Random.Range (-9, 9), -6f, 14f), Quaternion.identity);
 			Timer = 0f;
 			if (PalmTime > TimeMinimum) {
 				PalmTime *= TimeDecrease;

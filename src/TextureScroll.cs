@@ -15,8 +15,8 @@ public class TextureScroll : MonoBehaviour
 	public void Update ()
 	{
 		// Multiplying by Alive (0 or 1) freezes the scroll on death; the offset wraps at 100.
-		verticalOffset += Time.deltaTime * scrollSpeed * (float)PlayerState.Alive;
-		horizontalOffset += Input.GetAxis ("Horizontal") * -1 / 600 * (float)PlayerState.Alive;
+		verticalOffset += Time.deltaTime * scrollSpeed * PlayerState.Alive;
+		horizontalOffset += Input.GetAxis ("Horizontal") * -1 / 600 * PlayerState.Alive;
 		renderer.material.SetTextureOffset ("_MainTex", new Vector2 (horizontalOffset, verticalOffset % 100));
 	}
 

@@ -11,8 +11,8 @@ public class TreeMovement : MonoBehaviour
 	public void Update ()
 	{
 		// Alive as a factor stops both moves after a crash; trees drift opposite to steering.
-		transform.Translate (Vector3.forward * Time.deltaTime * moveSpeed * -1f * (float)PlayerState.Alive);
-		transform.Translate (Vector3.right * Time.deltaTime * Input.GetAxis ("Horizontal") * -2f * (float)PlayerState.Alive);
+		transform.Translate (Vector3.forward * Time.deltaTime * moveSpeed * -1f * PlayerState.Alive);
+		transform.Translate (Vector3.right * Time.deltaTime * Input.GetAxis ("Horizontal") * -2f * PlayerState.Alive);
 	}
 
 	public void Main ()
