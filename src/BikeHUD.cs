@@ -13,9 +13,9 @@ public class BikeHUD : MonoBehaviour
 		if (PlayerState.Alive != 0) {
 			// Random.Range with ints excludes the upper bound, so the shown speed jitters from 448
 			// to 451.
-			RuntimeServices.SetProperty (base.GetComponent (typeof(TextMesh)), "text", RuntimeServices.op_Addition (checked(speedconstant + UnityEngine.Random.Range (-2, 2)).ToString (), "KM/H"));
+			RuntimeServices.SetProperty (GetComponent (typeof(TextMesh)), "text", RuntimeServices.op_Addition (checked(speedconstant + UnityEngine.Random.Range (-2, 2)).ToString (), "KM/H"));
 		} else {
-			RuntimeServices.SetProperty (base.GetComponent (typeof(TextMesh)), "text", string.Empty);
+			RuntimeServices.SetProperty (GetComponent (typeof(TextMesh)), "text", string.Empty);
 		}
 	}
 
