@@ -10,12 +10,11 @@ public class BikeTilt : MonoBehaviour
 
 	public void Update ()
 	{
-		// Axis in -1..1 times -5 gives a roll of -5 to 5 degrees, set outright rather than added
-		// each frame.
-		float num = Input.GetAxis ("Horizontal") * TiltAmount;
 		Quaternion rotation = transform.rotation;
 		Vector3 eulerAngles = rotation.eulerAngles;
-		eulerAngles.z = num;
+		// Axis in -1..1 times -5 gives a roll of -5 to 5 degrees, set outright rather than added
+		// each frame.
+		eulerAngles.z = Input.GetAxis ("Horizontal") * TiltAmount;
 		rotation.eulerAngles = eulerAngles;
 		transform.rotation = rotation;
 	}
