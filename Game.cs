@@ -39,7 +39,7 @@ public static class Game
 	{
 		Input.horizontal = steer;
 		Input.fire1 = fire;
-		Time.time += Time.deltaTime = 0.1f;
+		Time.deltaTime = 0.1f;
 		Time.timeSinceLevelLoad += Time.deltaTime;
 		if (Palms ().Exists (p => Math.Abs (p.transform.position.x) < 1 && Math.Abs (p.transform.position.z) < 0.5f)) {
 			((BikeCollider)Bike.GetComponent (typeof(BikeCollider))).OnCollisionEnter ();

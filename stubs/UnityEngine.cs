@@ -83,7 +83,7 @@ public static class Input
 
 public static class Time
 {
-	public static float time, deltaTime, timeSinceLevelLoad;
+	public static float deltaTime, timeSinceLevelLoad;
 }
 
 public static class Random
